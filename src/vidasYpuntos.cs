@@ -105,9 +105,8 @@ public class vidasYpuntos : MonoBehaviour
 		// A scene load does not reset timeScale, and the damage panel sets it to 0.
 		Time.timeScale = 1f;
 		habilitoCartel = false;
-		// While the static dinero is 50 or less, the saved balance is set to 50 at every scene
-		// start.
-		if (dinero <= 50)
+		// While the saved balance is 50 or less, it is set to 50 at every scene start.
+		if (PlayerPrefs.GetInt("dinero") <= 50)
 		{
 			PlayerPrefs.SetInt("dinero",50);
 			

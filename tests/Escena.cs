@@ -16,6 +16,8 @@ public abstract class Escena
 	{
 		PlayerLoop.Reset();
 		PlayerPrefs.DeleteAll();
+		Screen.width = 800;
+		Screen.height = 480;
 		var estaticos = typeof(vidasYpuntos).Assembly.GetTypes().SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic));
 		foreach (var f in estaticos.Where(f => !f.IsLiteral && !f.IsInitOnly))
 			f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
@@ -43,12 +45,13 @@ public abstract class Escena
 		PlayerLoop.Step();
 	}
 
-	/// <summary>Holds the key down for one frame.</summary>
+	/// <summary>Holds the key down for one frame, then lets it up for one.</summary>
 	protected static void Tecla(string nombre)
 	{
 		Input.SetKey(nombre, true);
 		PlayerLoop.Step();
 		Input.SetKey(nombre, false);
+		PlayerLoop.Step();
 	}
 
 	/// <summary>Sends a trigger message as the engine would, from an object with that tag.</summary>
