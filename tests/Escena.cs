@@ -30,6 +30,16 @@ public abstract class Escena
 		return go.AddComponent<T>();
 	}
 
+	/// <summary>A prefab: a blank object carrying the script, kept out of the scene.</summary>
+	protected static T Prefab<T>(string tag = "Untagged") where T : Component, new()
+	{
+		var script = Nuevo<T>(tag);
+		PlayerLoop.objects.Remove(script.gameObject);
+		return script;
+	}
+
+	protected static int Cuantos(string nombre) { return PlayerLoop.objects.Count(o => o.name == nombre); }
+
 	protected static Texture2D Blanca() { return new Texture2D(64, 64); }
 
 	protected static GUI.Drawn Dibujado(string texto)

@@ -39,7 +39,7 @@ namespace UnityEngine
 		public static void Destroy(Object obj) { Destroy(obj, 0); }
 
 		/// <summary>Destroyed at the end of the first frame that is t game seconds later.</summary>
-		public static void Destroy(Object obj, float t) { PlayerLoop.destroys.Add((obj, Time.time + t)); }
+		public static void Destroy(Object obj, float t) { PlayerLoop.destroys.Add((obj, Time.total + t)); }
 	}
 
 	public class GameObject : Object
@@ -132,7 +132,7 @@ namespace UnityEngine
 			done = !routine.MoveNext();
 			frame = PlayerLoop.frameCount;
 			var espera = routine.Current as WaitForSeconds;
-			resumeAt = espera == null ? Time.time : Time.time + espera.seconds;
+			resumeAt = espera == null ? Time.total : Time.total + espera.seconds;
 		}
 	}
 
