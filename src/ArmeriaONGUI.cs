@@ -774,8 +774,8 @@ public class disparadorCazador : MonoBehaviour {
 
 	public void Update(){
 
-		// disparar starts a shot. The bullet count drops on the first frame, while the flash and
-		// bullet only appear after 1.2 s, and only if bullets remain at that moment.
+		// disparar starts a shot. The bullet count drops on the first frame, and the flash and
+		// that bullet appear 1.2 s later. With no bullets left, nothing is fired.
 		if(disparar)
 		{
 			if (unaVez && vidasYpuntos.balas >0){
@@ -787,7 +787,7 @@ public class disparadorCazador : MonoBehaviour {
 
 			contador += Time.deltaTime;
 			
-			if(contador > 1.2f && vidasYpuntos.balas >0){
+			if(contador > 1.2f && unaVez == false){
 				contador = 0;
 				disparar = false;
 				unaVez = true;
