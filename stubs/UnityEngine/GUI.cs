@@ -39,7 +39,6 @@ namespace UnityEngine
 			public string kind, text;
 			public Texture image;
 			public Rect screenRect;
-			public Color color;
 			public MonoBehaviour owner;
 		}
 
@@ -70,7 +69,7 @@ namespace UnityEngine
 		{
 			Vector3 a = matrix.MultiplyPoint(new Vector3(area.x + r.x, area.y + r.y, 0));
 			Vector3 b = matrix.MultiplyPoint(new Vector3(area.x + r.x + r.width, area.y + r.y + r.height, 0));
-			var d = new Drawn { kind = kind, text = text, image = image, color = color, owner = owner, screenRect = new Rect(a.x, a.y, b.x - a.x, b.y - a.y) };
+			var d = new Drawn { kind = kind, text = text, image = image, owner = owner, screenRect = new Rect(a.x, a.y, b.x - a.x, b.y - a.y) };
 			drawn.Add(d);
 			return d;
 		}

@@ -26,7 +26,6 @@ namespace UnityEngine
 
 		// What a host calls.
 		public static void SetKey(string name, bool down) { if (down) teclas.Add(name); else teclas.Remove(name); }
-		public static void SetKey(KeyCode key, bool down) { SetKey(Nombre(key), down); }
 		public static void SetAxis(string axisName, float value) { ejes[axisName] = value; }
 
 		/// <summary>Presses at the point for the next frame only.</summary>

@@ -27,7 +27,7 @@ namespace UnityEngine
 			foreach (var c in fuente.components)
 			{
 				if (c is Transform) continue;
-				var nuevo = (Component)c.MemberwiseCloneComponent();
+				var nuevo = (Component)c.MemberwiseClone();
 				nuevo.gameObject = copia;
 				nuevo.started = false;
 				copia.components.Add(nuevo);
@@ -92,7 +92,6 @@ namespace UnityEngine
 		public Animation animation { get { return GetComponent<Animation>(); } }
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-		internal object MemberwiseCloneComponent() { return MemberwiseClone(); }
 	}
 
 	public class Behaviour : Component { }

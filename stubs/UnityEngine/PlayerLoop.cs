@@ -23,7 +23,7 @@ namespace UnityEngine
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.total += Time.deltaTime;
 			var scripts = objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
-			foreach (var s in scripts.Where(s => !s.started)) { s.started = true; Call(s, "Start"); }
+			foreach (var s in scripts.Where(s => !s.started && Vivo(s))) { s.started = true; Call(s, "Start"); }
 			foreach (var s in scripts.Where(Vivo)) Call(s, "Update");
 			foreach (var c in coroutines.ToList())
 			{

@@ -11,11 +11,7 @@ namespace UnityEngine
 
 		public Vector3 localPosition { get { return position; } set { position = value; } }
 
-		public Vector3 eulerAngles
-		{
-			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.Euler(value.x, value.y, value.z); }
-		}
+		public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
 
 		/// <summary>Moves along the object's own axes.</summary>
 		public void Translate(float x, float y, float z) { position = position + rotation * new Vector3(x, y, z); }
