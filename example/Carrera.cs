@@ -17,8 +17,9 @@ public static class Carrera
 	{
 		jugador = new GameObject("autoJugador") { tag = "autoJugador" };
 		jugador.AddComponent<Collider>();
-		Pantalla(jugador.AddComponent<BOTONERACAMARA>()).botonBinocular = new Texture2D(64, 64);
-		jugador.GetComponent<BOTONERACAMARA>().fondoVelocidad = new Texture2D(256, 64);
+		var botonera = Pantalla(jugador.AddComponent<BOTONERACAMARA>());
+		botonera.botonBinocular = new Texture2D(64, 64);
+		botonera.fondoVelocidad = new Texture2D(256, 64);
 		jugador.AddComponent<AudioSource>();
 		var sonido = jugador.AddComponent<sonidoCamara>();
 		sonido.disparo = new AudioClip { name = "disparo" };
@@ -46,8 +47,9 @@ public static class Carrera
 		meta.AddComponent<detectorLlegada>();
 
 		var hud = new GameObject("hud");
-		Pantalla(hud.AddComponent<vidasYpuntos>()).fondoRetry = new Texture2D(128, 128);
-		hud.GetComponent<vidasYpuntos>().cargarNivel = "hunterLevel0";
+		var panel = Pantalla(hud.AddComponent<vidasYpuntos>());
+		panel.fondoRetry = new Texture2D(128, 128);
+		panel.cargarNivel = "hunterLevel0";
 		var barra = Pantalla(hud.AddComponent<barraGuiVida>());
 		barra.soyRPM = true;
 		barra.titulo = "RPM";

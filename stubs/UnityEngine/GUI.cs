@@ -65,11 +65,17 @@ namespace UnityEngine
 		public static bool RepeatButton(Rect position, string text) { return Pulsado(Draw("RepeatButton", position, text, null), false); }
 		public static bool RepeatButton(Rect position, Texture image) { return Pulsado(Draw("RepeatButton", position, null, image), false); }
 
+		/// <summary>Where a rect in GUI coordinates lands on the screen, through GUI.matrix.</summary>
+		static Rect EnPantalla(float x, float y, float width, float height)
+		{
+			Vector3 a = matrix.MultiplyPoint(new Vector3(x, y, 0));
+			Vector3 b = matrix.MultiplyPoint(new Vector3(x + width, y + height, 0));
+			return new Rect(a.x, a.y, b.x - a.x, b.y - a.y);
+		}
+
 		static Drawn Draw(string kind, Rect r, string text, Texture image)
 		{
-			Vector3 a = matrix.MultiplyPoint(new Vector3(area.x + r.x, area.y + r.y, 0));
-			Vector3 b = matrix.MultiplyPoint(new Vector3(area.x + r.x + r.width, area.y + r.y + r.height, 0));
-			var d = new Drawn { kind = kind, text = text, image = image, owner = owner, screenRect = new Rect(a.x, a.y, b.x - a.x, b.y - a.y) };
+			var d = new Drawn { kind = kind, text = text, image = image, owner = owner, screenRect = EnPantalla(area.x + r.x, area.y + r.y, r.width, r.height) };
 			drawn.Add(d);
 			return d;
 		}
@@ -77,10 +83,8 @@ namespace UnityEngine
 		static bool Pulsado(Drawn d, bool soloAlPulsar)
 		{
 			if (!Input.mouseHeld || (soloAlPulsar && (clickUsed || Input.mouseWasHeld))) return false;
-			Vector3 a = matrix.MultiplyPoint(new Vector3(area.x, area.y, 0));
-			Vector3 b = matrix.MultiplyPoint(new Vector3(area.x + area.width, area.y + area.height, 0));
 			var p = new Vector2(Input.guiPointer.x, Input.guiPointer.y);
-			bool dentro = d.screenRect.Contains(p) && new Rect(a.x, a.y, b.x - a.x, b.y - a.y).Contains(p);
+			bool dentro = d.screenRect.Contains(p) && EnPantalla(area.x, area.y, area.width, area.height).Contains(p);
 			if (dentro && soloAlPulsar) clickUsed = true;
 			return dentro;
 		}
