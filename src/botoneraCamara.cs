@@ -47,6 +47,7 @@ public bool habilitoEfecto ;
 	 	// Five seconds of countdown: red above 3, yellow from 3 to 0.5, green below 0.5.
 	 	cuentaRegresiva = 5;
 		arranco = false;
+		semaforo.verdePrendido = false;
 		sonidoCamara.huboDisparo = true;
 	}
 	

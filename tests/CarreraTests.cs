@@ -26,6 +26,10 @@ public class CarreraTests : Escena
 	[Fact]
 	public void CountdownLightsRedYellowGreenThenTheCarAndWheelStartWithOneStartSound()
 	{
+		// A race run to its end first: the next one, set up in the same run, keeps its statics.
+		Carrera.Armar();
+		Carrera.Correr(7.85f, _ => { });
+		PlayerLoop.Reset();
 		Carrera.Armar();
 		var rueda = PlayerLoop.objects.First(o => o.name == "rueda").transform;
 		var motor = Carrera.jugador.GetComponent<sonidoCamara>();
