@@ -93,7 +93,7 @@ public class ArmeriaONGUI : MonoBehaviour {
 		//BOTONES COMPRAR........
 
 		//Botonbotas
-		if (PlayerPrefs.GetInt("Botacomprado") != 10 && PlayerPrefs.GetInt("dinero")>costoBotas){
+		if (PlayerPrefs.GetInt("Botacomprado") != 10 && PlayerPrefs.GetInt("dinero")>=costoBotas){
 			GUI.color = Color.white;
 			if (GUI.Button(new Rect(20, 45, 80, 80), botonBotas)){	
 				// The equipment total grows by 100 for boots, binoculars and vest, and by 150 for
@@ -117,7 +117,7 @@ public class ArmeriaONGUI : MonoBehaviour {
 		}
 
 		//Boton binocular
-		if (PlayerPrefs.GetInt("BinocularComprado") != 10 && PlayerPrefs.GetInt("dinero")>costoBinoculares){
+		if (PlayerPrefs.GetInt("BinocularComprado") != 10 && PlayerPrefs.GetInt("dinero")>=costoBinoculares){
 			GUI.color = Color.white;
 			if (GUI.Button(new Rect(170, 45, 80, 80), botonBinocular)){	
 				PlayerPrefs.SetInt("equipamiento" , PlayerPrefs.GetInt("equipamiento")+100);
@@ -137,7 +137,7 @@ public class ArmeriaONGUI : MonoBehaviour {
 
 
 		//Boton chaleco
-		if (PlayerPrefs.GetInt("ChalecoComprado") != 10 && PlayerPrefs.GetInt("dinero")>costoChaleco){
+		if (PlayerPrefs.GetInt("ChalecoComprado") != 10 && PlayerPrefs.GetInt("dinero")>=costoChaleco){
 			GUI.color = Color.white;
 			if (GUI.Button(new Rect(320, 45, 80, 80), botonChaleco)){	
 				PlayerPrefs.SetInt("equipamiento" , PlayerPrefs.GetInt("equipamiento")+100);
@@ -160,7 +160,7 @@ public class ArmeriaONGUI : MonoBehaviour {
 		
 
 		//Boton mira
-		if (PlayerPrefs.GetInt("MiraComprado") != 10 && PlayerPrefs.GetInt("dinero")>costoMira){
+		if (PlayerPrefs.GetInt("MiraComprado") != 10 && PlayerPrefs.GetInt("dinero")>=costoMira){
 			GUI.color = Color.white;
 			if (GUI.Button(new Rect(470, 45, 80, 80), botonMira)){	
 				PlayerPrefs.SetInt("equipamiento" , PlayerPrefs.GetInt("equipamiento")+150);
@@ -181,7 +181,7 @@ public class ArmeriaONGUI : MonoBehaviour {
 
 
 		//Boton Laser
-		if (PlayerPrefs.GetInt("LaserComprado") != 10 && PlayerPrefs.GetInt("dinero")>costoLaser){
+		if (PlayerPrefs.GetInt("LaserComprado") != 10 && PlayerPrefs.GetInt("dinero")>=costoLaser){
 			GUI.color = Color.white;
 			if (GUI.Button(new Rect(620, 45, 80, 80), botonLaser)){	
 				PlayerPrefs.SetInt("equipamiento" , PlayerPrefs.GetInt("equipamiento")+150);

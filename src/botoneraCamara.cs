@@ -161,7 +161,7 @@ public bool habilitoEfecto ;
 	
 	if(Input.GetKeyDown(KeyCode.Escape))
 	if(salirDirectamente ==true)   Application.Quit();
-else  Application.LoadLevel(salirHacia);
+else  {Time.timeScale = 1; Application.LoadLevel(salirHacia);}
 
 		
 	}

@@ -34,12 +34,12 @@ public class contenedorCamaraMov : MonoBehaviour
 		{
 			// Only the sign of the tilt matters; the turn rate stays velRotacion degrees per
 			// second.
-			rotacion += (float)velRotacion * Time.deltaTime;
+			rotacion -= (float)velRotacion * Time.deltaTime;
 			transform.Rotate(0, -(float)velRotacion * Time.deltaTime, 0);
 		}
 		if ((double)dir.x < -0.001f)
 		{
-			rotacion -= (float)velRotacion * Time.deltaTime;
+			rotacion += (float)velRotacion * Time.deltaTime;
 			transform.Rotate(0, (float)velRotacion * Time.deltaTime, 0);
 		}
 		if (Input.GetKey("w"))

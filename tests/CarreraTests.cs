@@ -29,6 +29,11 @@ public class CarreraTests : Escena
 		// A race run to its end first: the next one, set up in the same run, keeps its statics.
 		Carrera.Armar();
 		Carrera.Correr(7.85f, _ => { });
+		// Leaving the finished race with Escape sets time going again for the scene it loads.
+		Carrera.jugador.GetComponent<BOTONERACAMARA>().salirHacia = "menu";
+		Input.SetKey("escape", true);
+		PlayerLoop.Step();
+		Assert.Equal(("menu", 1f), (Application.loadedLevelName, Time.timeScale));
 		PlayerLoop.Reset();
 		Carrera.Armar();
 		var rueda = PlayerLoop.objects.First(o => o.name == "rueda").transform;

@@ -101,12 +101,12 @@ public class MenuTests : Escena
 		var armeria = Carrera.Pantalla(Nuevo<ArmeriaONGUI>());
 		armeria.fondoArmeria = armeria.fondoTransparente = Blanca();
 		armeria.botonBotas = Blanca(); armeria.botonBinocular = Blanca(); armeria.botonChaleco = Blanca(); armeria.botonMira = Blanca(); armeria.botonLaser = Blanca();
-		armeria.costoBotas = 100; armeria.costoBinoculares = 150; armeria.costoChaleco = 200; armeria.costoMira = 250; armeria.costoLaser = 299;
+		armeria.costoBotas = 100; armeria.costoBinoculares = 150; armeria.costoChaleco = 200; armeria.costoMira = 250; armeria.costoLaser = 300;
 		armeria.volverA = "garage";
 		PlayerLoop.Step();
 		int dinero = 1000, equipo = 0;
 		foreach (var (boton, comprado, precio, suma) in new[] { (armeria.botonBotas, "Botacomprado", 100, 100), (armeria.botonBinocular, "BinocularComprado", 150, 100),
-			(armeria.botonChaleco, "ChalecoComprado", 200, 100), (armeria.botonMira, "MiraComprado", 250, 150), (armeria.botonLaser, "LaserComprado", 299, 150) })
+			(armeria.botonChaleco, "ChalecoComprado", 200, 100), (armeria.botonMira, "MiraComprado", 250, 150), (armeria.botonLaser, "LaserComprado", 300, 150) })
 		{
 			Assert.Equal(45, GUI.drawn.Last(d => d.image == boton).screenRect.y, 0);
 			Clic(null, boton);
@@ -118,7 +118,7 @@ public class MenuTests : Escena
 		}
 		Assert.Equal(5, audio.played.Count);
 
-		// 1 left: the laser at 299 is not offered to exactly 299.
+		// The last 300 bought the laser at 300; one short, it is not offered.
 		PlayerPrefs.SetInt("LaserComprado", 0);
 		PlayerPrefs.SetInt("dinero", 299);
 		PlayerLoop.Step();
