@@ -34,7 +34,6 @@ kilometrosPrevio = PlayerPrefs.GetInt("record");
 
 		void OnGUI () {
 
-			bool izquierdo = true;
 			// Layout is authored for a 480 by 800 portrait screen and scaled to the real size.
 			float scaleX = Screen.width/480f;
 float scaleY = Screen.height/800f;
@@ -61,8 +60,8 @@ float scaleY = Screen.height/800f;
 						GUI.Label (new Rect (230, 670, 500, 30), "-------------------");
 				}
 				
-				// izquierdo is always true here, so this is the crash screen.
-				if (choco == izquierdo && arrancaJuego == false) {
+				// The crash screen.
+				if (choco == true && arrancaJuego == false) {
 			Time.timeScale= 0.0f;
 						GUI.Label (new Rect (150, 150, 260, 200), "SCORE:");
 						GUI.Label (new Rect (0, 200, 500, 30), "---------------------------------------------------------------------------------------------");

@@ -13,11 +13,10 @@ public class ROTACIONrueda : UnityEngine.MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		bool seguir = true;
 		arrancoo = BOTONERACAMARA.arranco;
 		
 		
-		if (BOTONERACAMARA.arranco == seguir)
+		if (BOTONERACAMARA.arranco)
 		{
 			// Spins only while BOTONERACAMARA.arranco is true; deltaTime stops the spin when
 			// timeScale is zero.

@@ -17,11 +17,10 @@ public class autoEnemigo : UnityEngine.MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		bool seguir = true;
 		posicion = gameObject.transform;
 		posicionAutoEnemigo = posicion.position.z;
 	
-		if (BOTONERACAMARA.arranco == seguir)
+		if (BOTONERACAMARA.arranco)
 		{
 			// Acceleration per second grows with nivel: 0.48 up to level 2, 0.49 for levels 3 and
 			// 4, 0.5 at level 5, 0.51 above.

@@ -29,8 +29,6 @@ public class generadorEnemigos : MonoBehaviour
 
 	public virtual void Update()
 	{
-		const bool verdadero = true;
-
 		contador3 += Time.deltaTime;
 		// contador stops growing once it passes tiempoHastaArranque, so spawning stays enabled for
 		// the rest of the scene.
@@ -50,7 +48,7 @@ public class generadorEnemigos : MonoBehaviour
 				// The interval restarts even when sending is blocked, so a blocked slot is
 				// skipped, not queued.
 				contador2 = 0;
-				if (habilitoEnvio == verdadero)
+				if (habilitoEnvio)
 				{
 					var temp = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(enemigo, transform.position, transform.rotation)));
 					temp.name = "Enemigo";
