@@ -88,14 +88,14 @@ float scaleY = Screen.height/800f;
 			GUI.Label (new Rect (70, 90, 500, 200), "SPEED :" + velocidad.ToString("F2")+" kM/h");
 						GUI.Label (new Rect (0, 60, 500, 30), "---------------------------------------------------------------------------------------------");
 
-				// The left-textured button sets doblarDerecha, which the car turns into a -90
+				// The left-textured button sets doblarIzquierda, which the car turns into a -90
 				// degree per second yaw.
 				if(GUI.RepeatButton (new Rect (100, 690,110, 110), botonIzquierda)) 
 						    {
-		          		    movimientoAutito.doblarDerecha = true ;
+		          		    movimientoAutito.doblarIzquierda = true ;
 						    }
 						if(GUI.RepeatButton (new Rect (300, 690, 110,110),botonDerecha)){
-		           		    movimientoAutito.doblarIzquierda = true ;
+		           		    movimientoAutito.doblarDerecha = true ;
 						}
 						}
 						GUILayout.EndArea();

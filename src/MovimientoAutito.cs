@@ -25,14 +25,14 @@ public float IncrementoVelocidad;
 		if (choco1 == false) 
 						transform.Translate (0, 0, 8 * Time.deltaTime+IncrementoVelocidad); 
 		
-		if (doblarDerecha == true) {
+		if (doblarIzquierda == true) {
 						// The flags are cleared on use, so the button must keep being held for the
 						// turn to continue.
-						doblarDerecha = false;
+						doblarIzquierda = false;
 						transform.Rotate (0, -90 * Time.deltaTime, 0);
 				}
-		if (doblarIzquierda == true) {
-						doblarIzquierda = false; 
+		if (doblarDerecha == true) {
+						doblarDerecha = false; 
 						transform.Rotate (0, 90 * Time.deltaTime, 0);
 				}
 		
