@@ -45,7 +45,7 @@ public class MouseOrbit : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if ((bool)target)
+		if (target)
 		{
 			// Axis input is scaled by a fixed 0.02, not by frame time.
 			x += Input.GetAxis("Mouse X") * xSpeed * 0.02f;
@@ -53,19 +53,19 @@ public class MouseOrbit : MonoBehaviour
 			// Zoom runs only within the limit. Past it, distance snaps back to distanceLimit. Zoom
 			// is proportional to distance: scroll 0.1 at 60 fps with zoomRate 25 and distance 10
 			// moves about 0.42 units.
-			if ((double)distance <= (double)distanceLimit)
+			if (distance <= distanceLimit)
 			{
-				distance += -(Input.GetAxis("Mouse ScrollWheel") * Time.deltaTime) * (float)zoomRate * Mathf.Abs(distance);
+				distance += -(Input.GetAxis("Mouse ScrollWheel") * Time.deltaTime) * zoomRate * Mathf.Abs(distance);
 			}
 			else
 			{
-				distance = (float)distanceLimit;
+				distance = distanceLimit;
 			}
-			y = ClampAngle(y, (float)yMinLimit, (float)yMaxLimit);
+			y = ClampAngle(y, yMinLimit, yMaxLimit);
 			Quaternion rotation = Quaternion.Euler(y, x, 0f);
 			// The camera sits distance units behind the target and 2 units below it along its own
 			// up axis.
-			Vector3 position = rotation * new Vector3(0f, -2f, 0f - distance) + target.position;
+			Vector3 position = rotation * new Vector3(0f, -2f, -distance) + target.position;
 			transform.rotation = rotation;
 			transform.position = position;
 		}
@@ -76,11 +76,11 @@ public class MouseOrbit : MonoBehaviour
 	/// </summary>
 	public static float ClampAngle(float angle, float min, float max)
 	{
-		if ((double)angle < -360.0)
+		if (angle < -360f)
 		{
 			angle += 360f;
 		}
-		if ((double)angle > 360.0)
+		if (angle > 360f)
 		{
 			angle -= 360f;
 		}

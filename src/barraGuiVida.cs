@@ -43,7 +43,7 @@ public class barraGuiVida : UnityEngine.MonoBehaviour
 		float scaleY = UnityEngine.Screen.height / 480f;
 		UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(UnityEngine.Vector3.zero, UnityEngine.Quaternion.identity, new UnityEngine.Vector3(scaleX, scaleY, 1));
 		UnityEngine.GUI.skin = menuSkin;
-		float posXX = UnityEngine.Screen.width * 0 - scaleX * 0.5f - 0.0f;
+		float posXX = UnityEngine.Screen.width * 0 - scaleX * 0.5f;
 		float posYY = UnityEngine.Screen.height * 0 - scaleY * 0.05f;
 		UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(posXX, posYY, areaWidth, areaHeight)); //Recuadro generador
 		// Bar sizes are tripled: the fill is cantVida*3 wide over a background largobarra*3 wide.

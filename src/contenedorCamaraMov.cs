@@ -23,44 +23,44 @@ public class contenedorCamaraMov : MonoBehaviour
 		dir.x = -Input.acceleration.x;
 		dir.y = -Input.acceleration.y;
 		dir.z = -Input.acceleration.z;
-		if ((double)dir.sqrMagnitude > 1.0)
+		if (dir.sqrMagnitude > 1)
 		{
 			dir.Normalize();
 		}
 		// Tilt is scaled by frame time before the 0.001 test, so the dead zone depends on frame
 		// rate: at 60 fps, x tilt must pass about 0.06.
 		dir *= Time.deltaTime;
-		if ((double)dir.x > 0.001f)
+		if (dir.x > 0.001f)
 		{
 			// Only the sign of the tilt matters; the turn rate stays velRotacion degrees per
 			// second.
-			rotacion -= (float)velRotacion * Time.deltaTime;
-			transform.Rotate(0, -(float)velRotacion * Time.deltaTime, 0);
+			rotacion -= velRotacion * Time.deltaTime;
+			transform.Rotate(0, -velRotacion * Time.deltaTime, 0);
 		}
-		if ((double)dir.x < -0.001f)
+		if (dir.x < -0.001f)
 		{
-			rotacion += (float)velRotacion * Time.deltaTime;
-			transform.Rotate(0, (float)velRotacion * Time.deltaTime, 0);
+			rotacion += velRotacion * Time.deltaTime;
+			transform.Rotate(0, velRotacion * Time.deltaTime, 0);
 		}
 		if (Input.GetKey("w"))
 		{
-			rotacion += (float)velRotacion * Time.deltaTime;
-			transform.Rotate(0, (float)velRotacion * Time.deltaTime, 0);
+			rotacion += velRotacion * Time.deltaTime;
+			transform.Rotate(0, velRotacion * Time.deltaTime, 0);
 		}
 		if (Input.GetKey("q"))
 		{
-			rotacion -= (float)velRotacion * Time.deltaTime;
-			transform.Rotate(0, -(float)velRotacion * Time.deltaTime, 0);
+			rotacion -= velRotacion * Time.deltaTime;
+			transform.Rotate(0, -velRotacion * Time.deltaTime, 0);
 		}
 		if (Input.GetKey("a"))
 		{
-			efectoCamaraCamina.x += (float)25 * Time.deltaTime;
-			transform.Translate(0, 0, (float)velRotacion * Time.deltaTime * 0.5f);
+			efectoCamaraCamina.x += 25 * Time.deltaTime;
+			transform.Translate(0, 0, velRotacion * Time.deltaTime * 0.5f);
 		}
 		if (Input.GetKey("z"))
 		{
-			efectoCamaraCamina.x -= (float)25 * Time.deltaTime;
-			transform.Translate(0, 0, -(float)velRotacion * Time.deltaTime * 0.5f);
+			efectoCamaraCamina.x -= 25 * Time.deltaTime;
+			transform.Translate(0, 0, -velRotacion * Time.deltaTime * 0.5f);
 		}
 	}
 

@@ -24,7 +24,7 @@ public class enemigo : MonoBehaviour
 		tiempoVida += Time.deltaTime;
 		// After 15 seconds alive, the enemy counts as a hit on the player: one life is lost and
 		// meDieron is raised.
-		if ((double)tiempoVida >= 15.0)
+		if (tiempoVida >= 15)
 		{
 			vidasYpuntos.vidas--;
 			vidasYpuntos.meDieron = true;			

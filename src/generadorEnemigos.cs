@@ -32,7 +32,7 @@ public class generadorEnemigos : MonoBehaviour
 		contador3 += Time.deltaTime;
 		// contador stops growing once it passes tiempoHastaArranque, so spawning stays enabled for
 		// the rest of the scene.
-		if ((double)contador > (double)tiempoHastaArranque)
+		if (contador > tiempoHastaArranque)
 		{
 			habilito = true;
 		}
@@ -43,7 +43,7 @@ public class generadorEnemigos : MonoBehaviour
 		if (habilito)
 		{
 			contador2 += Time.deltaTime;
-			if ((double)contador2 > (double)tiempoEntreEnvios)
+			if (contador2 > tiempoEntreEnvios)
 			{
 				// The interval restarts even when sending is blocked, so a blocked slot is
 				// skipped, not queued.
@@ -58,7 +58,7 @@ public class generadorEnemigos : MonoBehaviour
 
 		// Every 5 seconds the block is lifted. OnTriggerStay sets it again while an enemy still
 		// overlaps the spawner.
-		if ((double)contador3 >= 5)
+		if (contador3 >= 5)
 		{
 			contador3 = 0;
 			habilitoEnvio = true;

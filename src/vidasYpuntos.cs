@@ -133,7 +133,7 @@ public class vidasYpuntos : MonoBehaviour
 		
 		if (habilitoCartel)
 		{
-			GUI.DrawTexture(new Rect(300f, 35f, (float)fondoRetry.width * 3f, (float)fondoRetry.height * 2.2f), fondoRetry);
+			GUI.DrawTexture(new Rect(300f, 35f, fondoRetry.width * 3f, fondoRetry.height * 2.2f), fondoRetry);
 			GUI.Label(new Rect(300f, 50f, 400f, 100f), "  FINAL VALUES ");
 			GUI.color = Color.yellow;
 			GUI.Label(new Rect(500f, 50f, 400f, 100f), " MONEY $  " + PlayerPrefs.GetInt ("dinero").ToString("F0"));
