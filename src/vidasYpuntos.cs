@@ -116,16 +116,16 @@ public class vidasYpuntos : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		// The GUI is laid out for 800x480 and scaled. On 1600x960 num is 2, so a label at x 320
+		// The GUI is laid out for 800x480 and scaled. On 1600x960 scaleX is 2, so a label at x 320
 		// draws at pixel 640.
-		float num = (float)Screen.width / 800f;
-		float num2 = (float)Screen.height / 480f;
-		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(num, num2, 1f));
+		float scaleX = Screen.width / 800f;
+		float scaleY = Screen.height / 480f;
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(scaleX, scaleY, 1f));
 		GUI.skin = menuSkin;
 		// Screen size times zero leaves small negative offsets: on 800x480, left is -0.5 and top
 		// is -0.05.
-		float left = (float)Screen.width * 0f - num * 0.5f;
-		float top = (float)Screen.height * 0f - 0.05f * num2;
+		float left = Screen.width * 0f - scaleX * 0.5f;
+		float top = Screen.height * 0f - 0.05f * scaleY;
 		GUILayout.BeginArea(new Rect(left, top, areaWidth, areaHeight));
 		GUI.color = Color.red;
 		GUI.Label(new Rect(320f, 10f, 400f, 100f), "        LEVEL: " + nivel);
